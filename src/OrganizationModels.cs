@@ -4,7 +4,6 @@ namespace MvcApplication1.Models {
     using System.ComponentModel.DataAnnotations;
     using System.Web.Mvc;
     using System.Web.Routing;
-    using MvcApplication1.Models;
 
     /// <summary>
     /// Form-facing variant of Organization: overrides only add display metadata, so audit and
