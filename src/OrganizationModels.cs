@@ -76,15 +76,13 @@ namespace MvcApplication1.Models {
 
             foreach (OrganizationsAdmined oa in OrganizationsAdmined)
             {
-                // No separator or encoding is added, so an ActionName that already holds a query
-                // string gives a second "?".
-                string str = ActionName + "?OrganizationId=";
-                OrganizationNavigationData ond = new OrganizationNavigationData
+                organizationNavigationData.Add(new OrganizationNavigationData
                 {
                     Text = oa.OrganizationName,
-                    ContenUrl = str + oa.OrganizationId.ToString(),
-                };
-                organizationNavigationData.Add(ond);
+                    // No separator or encoding is added, so an ActionName that already holds a query
+                    // string gives a second "?".
+                    ContenUrl = ActionName + "?OrganizationId=" + oa.OrganizationId.ToString(),
+                });
             }
             return organizationNavigationData;
         }
